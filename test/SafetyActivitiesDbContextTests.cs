@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
@@ -48,14 +49,28 @@ public class SafetyActivitiesDbContextTests
     }
 
     [Fact]
-    public void ConfigureSafetyActivities_checks_its_builder_and_seeds_the_callback_options()
+    public void ConfigureSafetyActivities_checks_its_builder_and_maps_with_the_callback_options()
     {
         var exception = Assert.Throws<ArgumentNullException>(() => ((ModelBuilder)null!).ConfigureSafetyActivities());
         Assert.Equal("builder", exception.ParamName);
 
         SafetyActivitiesModelBuilderConfigurationOptions? received = null;
-        new ModelBuilder().ConfigureSafetyActivities(options => received = options);
-        Assert.Equal(SafetyActivitiesDbProperties.DbTablePrefix, received!.TablePrefix);
-        Assert.Equal(SafetyActivitiesDbProperties.DbSchema, received.Schema);
+        var builder = new ModelBuilder();
+        builder.ConfigureSafetyActivities(options =>
+        {
+            received = options;
+            Assert.Equal(SafetyActivitiesDbProperties.DbTablePrefix, options.TablePrefix);
+            Assert.Equal(SafetyActivitiesDbProperties.DbSchema, options.Schema);
+            options.TablePrefix = "Host";
+            options.Schema = "host";
+        });
+
+        Assert.NotNull(received);
+        Assert.Equal(8, builder.Model.GetEntityTypes().Count());
+        foreach (var entityType in builder.Model.GetEntityTypes())
+        {
+            Assert.StartsWith("Host", entityType.GetTableName());
+            Assert.Equal("host", entityType.GetSchema());
+        }
     }
 }

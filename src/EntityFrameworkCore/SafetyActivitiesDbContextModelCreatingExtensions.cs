@@ -39,8 +39,8 @@ public static class SafetyActivitiesDbContextModelCreatingExtensions
             // The table name is the prefix followed by a fixed plural name. For example, a prefix
             // of "Sa" gives the table "SaMettingCategories". Renaming the literal changes the
             // table the entity maps to.
-            b.ToTable(SafetyActivitiesDbProperties.DbTablePrefix + "MettingCategories",
-                SafetyActivitiesDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "MettingCategories",
+                options.Schema);
             // Applies the framework's conventions for base entity properties. Each block calls it
             // after ToTable.
             b.ConfigureByConvention();
@@ -48,29 +48,29 @@ public static class SafetyActivitiesDbContextModelCreatingExtensions
 
         builder.Entity<SpecialActivity>(b =>
         {
-            b.ToTable(SafetyActivitiesDbProperties.DbTablePrefix + "SpecialActivities",
-                SafetyActivitiesDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "SpecialActivities",
+                options.Schema);
             b.ConfigureByConvention();
         });
 
         builder.Entity<Metting>(b =>
         {
-            b.ToTable(SafetyActivitiesDbProperties.DbTablePrefix + "Mettings",
-                SafetyActivitiesDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "Mettings",
+                options.Schema);
             b.ConfigureByConvention();
         });
 
         builder.Entity<TeamTraining>(b =>
         {
-            b.ToTable(SafetyActivitiesDbProperties.DbTablePrefix + "TeamTrainings",
-                SafetyActivitiesDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "TeamTrainings",
+                options.Schema);
             b.ConfigureByConvention();
         });
 
         builder.Entity<TrainingCategory>(b =>
         {
-            b.ToTable(SafetyActivitiesDbProperties.DbTablePrefix + "TrainingCategories",
-                SafetyActivitiesDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "TrainingCategories",
+                options.Schema);
             b.ConfigureByConvention();
         });
 
@@ -78,21 +78,21 @@ public static class SafetyActivitiesDbContextModelCreatingExtensions
         // then ConfigureByConvention pattern.
         builder.Entity<DiscsCategory>(b =>
         {
-            b.ToTable(SafetyActivitiesDbProperties.DbTablePrefix + "DiscsCategories",
-                SafetyActivitiesDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "DiscsCategories",
+                options.Schema);
             b.ConfigureByConvention();
         });
         builder.Entity<EduTraining>(b =>
         {
-            b.ToTable(SafetyActivitiesDbProperties.DbTablePrefix + "EduTrainings",
-                SafetyActivitiesDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "EduTrainings",
+                options.Schema);
             b.ConfigureByConvention();
         });
 
         builder.Entity<TchDisc>(b =>
         {
-            b.ToTable(SafetyActivitiesDbProperties.DbTablePrefix + "TchDiscs",
-                SafetyActivitiesDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "TchDiscs",
+                options.Schema);
             b.ConfigureByConvention();
         });
     }
