@@ -14,7 +14,7 @@ public  class SafetyActivitiesModelBuilderConfigurationOptions: AbpModelBuilderC
     /// </summary>
     public SafetyActivitiesModelBuilderConfigurationOptions(
         [NotNull] string tablePrefix = "", 
-        [CanBeNull] string schema = null) 
+        [CanBeNull] string? schema = null) 
         : base(tablePrefix, schema)
     {
     }
